@@ -77,7 +77,7 @@ namespace noclock
             this.Hour_Label.Font = new System.Drawing.Font("MS UI Gothic", 48F, System.Drawing.FontStyle.Bold);
             this.Hour_Label.Location = new System.Drawing.Point(5, 7);
             this.Hour_Label.Name = "Hour_Label";
-            this.Hour_Label.Size = new System.Drawing.Size(99, 64);
+            this.Hour_Label.Size = new System.Drawing.Size(99, 65);
             this.Hour_Label.Text = "00";
             this.Hour_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -99,7 +99,7 @@ namespace noclock
             this.First_Label.Font = new System.Drawing.Font("MS UI Gothic", 48F, System.Drawing.FontStyle.Bold);
             this.First_Label.Location = new System.Drawing.Point(158, 7);
             this.First_Label.Name = "First_Label";
-            this.First_Label.Size = new System.Drawing.Size(36, 64);
+            this.First_Label.Size = new System.Drawing.Size(36, 65);
             this.First_Label.Text = "0";
             this.First_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -108,7 +108,7 @@ namespace noclock
             this.Ten_Second_Label.Font = new System.Drawing.Font("MS UI Gothic", 48F, System.Drawing.FontStyle.Bold);
             this.Ten_Second_Label.Location = new System.Drawing.Point(126, 7);
             this.Ten_Second_Label.Name = "Ten_Second_Label";
-            this.Ten_Second_Label.Size = new System.Drawing.Size(34, 64);
+            this.Ten_Second_Label.Size = new System.Drawing.Size(34, 65);
             this.Ten_Second_Label.Text = "0";
             this.Ten_Second_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.Ten_Second_Label.Visible = false;
@@ -118,7 +118,7 @@ namespace noclock
             this.Ten_Label.Font = new System.Drawing.Font("MS UI Gothic", 48F, System.Drawing.FontStyle.Bold);
             this.Ten_Label.Location = new System.Drawing.Point(126, 7);
             this.Ten_Label.Name = "Ten_Label";
-            this.Ten_Label.Size = new System.Drawing.Size(34, 64);
+            this.Ten_Label.Size = new System.Drawing.Size(34, 65);
             this.Ten_Label.Text = "4";
             this.Ten_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -127,7 +127,7 @@ namespace noclock
             this.Cologne_Label.Font = new System.Drawing.Font("Courier New", 48F, System.Drawing.FontStyle.Regular);
             this.Cologne_Label.Location = new System.Drawing.Point(95, 1);
             this.Cologne_Label.Name = "Cologne_Label";
-            this.Cologne_Label.Size = new System.Drawing.Size(27, 57);
+            this.Cologne_Label.Size = new System.Drawing.Size(27, 74);
             this.Cologne_Label.Text = ":";
             this.Cologne_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -136,7 +136,7 @@ namespace noclock
             this.Second_Label.Font = new System.Drawing.Font("MS UI Gothic", 48F, System.Drawing.FontStyle.Bold);
             this.Second_Label.Location = new System.Drawing.Point(158, 7);
             this.Second_Label.Name = "Second_Label";
-            this.Second_Label.Size = new System.Drawing.Size(36, 64);
+            this.Second_Label.Size = new System.Drawing.Size(36, 65);
             this.Second_Label.Text = "4";
             this.Second_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -153,7 +153,7 @@ namespace noclock
             this.Calendar_Label.Font = new System.Drawing.Font("MS UI Gothic", 16F, System.Drawing.FontStyle.Bold);
             this.Calendar_Label.Location = new System.Drawing.Point(5, 26);
             this.Calendar_Label.Name = "Calendar_Label";
-            this.Calendar_Label.Size = new System.Drawing.Size(208, 21);
+            this.Calendar_Label.Size = new System.Drawing.Size(208, 22);
             this.Calendar_Label.Text = "2007.01.10 WED";
             this.Calendar_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
