@@ -36,7 +36,7 @@ namespace noclock
             this.First_Label = new System.Windows.Forms.Label();
             this.Ten_Second_Label = new System.Windows.Forms.Label();
             this.Ten_Label = new System.Windows.Forms.Label();
-            this.Cologne_Label = new System.Windows.Forms.Label();
+            this.Colon_Label = new System.Windows.Forms.Label();
             this.Second_Label = new System.Windows.Forms.Label();
             this.Bottom_Panel = new System.Windows.Forms.Panel();
             this.Calendar_Label = new System.Windows.Forms.Label();
@@ -87,7 +87,7 @@ namespace noclock
             this.Middle_Panel.Controls.Add(this.First_Label);
             this.Middle_Panel.Controls.Add(this.Ten_Second_Label);
             this.Middle_Panel.Controls.Add(this.Ten_Label);
-            this.Middle_Panel.Controls.Add(this.Cologne_Label);
+            this.Middle_Panel.Controls.Add(this.Colon_Label);
             this.Middle_Panel.Controls.Add(this.Hour_Label);
             this.Middle_Panel.Controls.Add(this.Second_Label);
             this.Middle_Panel.Location = new System.Drawing.Point(12, 98);
@@ -122,14 +122,14 @@ namespace noclock
             this.Ten_Label.Text = "4";
             this.Ten_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // Cologne_Label
+            // Colon_Label
             // 
-            this.Cologne_Label.Font = new System.Drawing.Font("Courier New", 48F, System.Drawing.FontStyle.Regular);
-            this.Cologne_Label.Location = new System.Drawing.Point(95, 1);
-            this.Cologne_Label.Name = "Cologne_Label";
-            this.Cologne_Label.Size = new System.Drawing.Size(27, 74);
-            this.Cologne_Label.Text = ":";
-            this.Cologne_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.Colon_Label.Font = new System.Drawing.Font("Courier New", 48F, System.Drawing.FontStyle.Regular);
+            this.Colon_Label.Location = new System.Drawing.Point(95, 1);
+            this.Colon_Label.Name = "Colon_Label";
+            this.Colon_Label.Size = new System.Drawing.Size(27, 74);
+            this.Colon_Label.Text = ":";
+            this.Colon_Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // Second_Label
             // 
@@ -195,7 +195,7 @@ namespace noclock
         private System.Windows.Forms.Panel Middle_Panel;
         private System.Windows.Forms.Panel Bottom_Panel;
         private System.Windows.Forms.Label Hour_Label;
-        private System.Windows.Forms.Label Cologne_Label;
+        private System.Windows.Forms.Label Colon_Label;
         private System.Windows.Forms.Label Ten_Label;
         private System.Windows.Forms.Label First_Label;
         private System.Windows.Forms.Label Calendar_Label;
