@@ -70,7 +70,7 @@ namespace noclock
             // menuEnd
             // 
             this.menuEnd.Text = "終了";
-            this.menuEnd.Click += new System.EventHandler(this.menuItem1_Click);
+            this.menuEnd.Click += new System.EventHandler(this.menuEnd_Click);
             // 
             // Hour_Label
             // 

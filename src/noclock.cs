@@ -35,7 +35,7 @@ namespace noclock {
 
         private void noclock_Deactivate(object sender, EventArgs e) {
         }
-        private void menuItem1_Click(object sender, System.EventArgs e) {
+        private void menuEnd_Click(object sender, System.EventArgs e) {
             Application.Exit();
         }
 
