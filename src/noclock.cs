@@ -125,11 +125,11 @@ namespace noclock {
         }
 
         private void Check_Time() {
-            System.DateTime departure_time;
+            System.DateTime display_time;
             System.DateTime now_time;
 
             // 表示時刻
-            departure_time = DateTime.Parse(
+            display_time = DateTime.Parse(
                 String.Format("{0:00}", Time_Hour) + ":" +
                 Convert.ToString(Time_Ten) +
                 Convert.ToString(Time_One) + ":" +
@@ -143,9 +143,9 @@ namespace noclock {
             // 内蔵時計表示時刻
             now_time = System.DateTime.Now;
 
-            if (now_time < departure_time) {
+            if (now_time < display_time) {
                 // 内蔵時計表示時刻が表示時刻よりも遅い
-                if (departure_time - now_time >
+                if (display_time - now_time >
                         Min_Sec) {
                     // 最大差以上の遅れが生じた時
                     Initialize_Time();
@@ -155,7 +155,7 @@ namespace noclock {
                 }
             } else {
                 // 内蔵時計表示時刻が表示時刻よりも速い
-                if (now_time - departure_time >
+                if (now_time - display_time >
                     Min_Sec) {
                     // 最大差以上の進みが生じた時
                     Initialize_Time();
