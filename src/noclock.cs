@@ -8,7 +8,7 @@ namespace noclock {
              {"睦月", "如月", "弥生", "卯月", "皐月", "水無月",
                 "文月", "葉月", "長月", "神無月", "霜月", "師走"};
         // 現時刻の遅速の最大値 (秒)
-        private static TimeSpan Min_Sec = new TimeSpan(0, 0, 5);
+        private static TimeSpan Max_Sec = new TimeSpan(0, 0, 5);
 
         private short Now_Sequence;
         private short Time_Hour;
@@ -146,7 +146,7 @@ namespace noclock {
             if (now_time < display_time) {
                 // 内蔵時計表示時刻が表示時刻よりも遅い
                 if (display_time - now_time >
-                        Min_Sec) {
+                        Max_Sec) {
                     // 最大差以上の遅れが生じた時
                     Initialize_Time();
                 } else {
@@ -156,7 +156,7 @@ namespace noclock {
             } else {
                 // 内蔵時計表示時刻が表示時刻よりも速い
                 if (now_time - display_time >
-                    Min_Sec) {
+                    Max_Sec) {
                     // 最大差以上の進みが生じた時
                     Initialize_Time();
                 } else {
